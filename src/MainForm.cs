@@ -85,6 +85,7 @@ namespace WindowsFormsApplication1
             	// Play returns without waiting for the clip to finish, so the sweep keeps its
             	// pace.
             	SoundPlayer player = new SoundPlayer("sample.wav");
+            	player.Load();
          		player.Play();
             }
             catch(UriFormatException)
