@@ -70,10 +70,14 @@ namespace WindowsFormsApplication1
 
         private bool isAnimalAtPos()
         {
-            foreach(Point point in animalList)
+            // The list is changed on the UI thread, so it is read here under its lock.
+            lock (animalList)
             {
-                if (point.X == this.linePos)
-                    return true;
+                foreach(Point point in animalList)
+                {
+                    if (point.X == this.linePos)
+                        return true;
+                }
             }
             return false;
         }
@@ -225,12 +229,15 @@ namespace WindowsFormsApplication1
 
         internal void TranslateSelectedAnimals(int dx, int dy)
         {
-            for (int i = 0; i < animalList.Count; i++)
+            lock (animalList)
             {
-                if (selectedAnimals.ContainsKey(i))
+                for (int i = 0; i < animalList.Count; i++)
                 {
-                    Point animalPos = animalList[i];
-                    animalList[i] = new Point(animalPos.X + dx, animalList[i].Y + dy);
+                    if (selectedAnimals.ContainsKey(i))
+                    {
+                        Point animalPos = animalList[i];
+                        animalList[i] = new Point(animalPos.X + dx, animalList[i].Y + dy);
+                    }
                 }
             }
         }
@@ -240,18 +247,21 @@ namespace WindowsFormsApplication1
             // Compacts the list in place, moving each kept icon down by the number of selected
             // icons before it. For example, with [A,B,C,D] and B selected, the list becomes
             // [A,C,D,D] and the tail is trimmed next.
-            int deletedOls = 0;
-            for(int i = 0; i < animalList.Count; i++)
+            lock (animalList)
             {
-                if (selectedAnimals.ContainsKey(i))
-                    deletedOls++;
-                else
-                    animalList[i - deletedOls] = animalList[i];
-            }
+                int deletedOls = 0;
+                for(int i = 0; i < animalList.Count; i++)
+                {
+                    if (selectedAnimals.ContainsKey(i))
+                        deletedOls++;
+                    else
+                        animalList[i - deletedOls] = animalList[i];
+                }
 
-            // This relies on every selected key being a valid index, so the selected count equals
-            // the number of duplicated tail entries.
-            animalList.RemoveRange(animalList.Count - selectedAnimals.Count, selectedAnimals.Count);
+                // This relies on every selected key being a valid index, so the selected count equals
+                // the number of duplicated tail entries.
+                animalList.RemoveRange(animalList.Count - selectedAnimals.Count, selectedAnimals.Count);
+            }
             selectedAnimals.Clear();
 
             RefreshPanel();
@@ -259,7 +269,10 @@ namespace WindowsFormsApplication1
 
         public void AddAnimal(Point location)
         {
-            animalList.Add(location);
+            lock (animalList)
+            {
+                animalList.Add(location);
+            }
         }
 
         public void RefreshPanel()

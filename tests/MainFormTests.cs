@@ -89,14 +89,22 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
-        public void PlaySweepsTheLineAcrossThePanel()
+        public void PlaySweepsTheLineAcrossThePanelWhileIconsAreAdded()
         {
             Press("PlayButton");
             Thread.Sleep(200);
             Assert.True(Field<bool>("lineMoving"));
             Assert.True(Field<int>("linePos") > 0);
 
-            Assert.True(Field<Thread>("animationThread").Join(15000));
+            // The animation thread looks through the icons at each step, so icons added meanwhile
+            // must not end the sweep. Many are added, as AddingTool adds them, for some to land
+            // while it looks.
+            Thread sweep = Field<Thread>("animationThread");
+            while (sweep.IsAlive && Animals.Count < 1000000)
+            {
+                form.AddAnimal(new Point(5000, 50));
+            }
+            Assert.True(sweep.Join(15000));
             Assert.False(Field<bool>("lineMoving"));
             Assert.Equal(0, Field<int>("linePos"));
         }
