@@ -56,7 +56,7 @@ namespace WindowsFormsApplication1 {
             this.PanelImage.Size = new System.Drawing.Size(600, 407);
             this.PanelImage.TabIndex = 3;
             this.PanelImage.Paint += new System.Windows.Forms.PaintEventHandler(this.PanelImage_Paint);
-            this.PanelImage.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseDown);
+            this.PanelImage.MouseDown += new System.Windows.Forms.MouseEventHandler(this.PanelImage_MouseDown);
             this.PanelImage.MouseUp += new System.Windows.Forms.MouseEventHandler(this.PanelImage_MouseUp);
             // 
             // AddingBtn

@@ -127,7 +127,7 @@ namespace WindowsFormsApplication1
         /**
          * Obsługa zdarzenia kliknięcia na jednym z panelów. Przekazuje ona zdarzenie dalej do aktualnie wciśniętego narzędzia.
          */
-        private void panel1_MouseDown(object sender, MouseEventArgs e)
+        private void PanelImage_MouseDown(object sender, MouseEventArgs e)
         {
 
             if (currentTool != null)
