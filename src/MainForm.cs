@@ -249,13 +249,13 @@ namespace WindowsFormsApplication1
             // [A,C,D,D] and the tail is trimmed next.
             lock (animalList)
             {
-                int deletedOls = 0;
+                int deletedCount = 0;
                 for(int i = 0; i < animalList.Count; i++)
                 {
                     if (selectedAnimals.ContainsKey(i))
-                        deletedOls++;
+                        deletedCount++;
                     else
-                        animalList[i - deletedOls] = animalList[i];
+                        animalList[i - deletedCount] = animalList[i];
                 }
 
                 // This relies on every selected key being a valid index, so the selected count equals
