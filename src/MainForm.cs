@@ -220,7 +220,7 @@ namespace WindowsFormsApplication1
             for(int i = 0; i < animalList.Count; i++)
             {
                 Point animalPos = animalList[i];
-                if(rectangle.Contains(animalPos.X, animalList[i].Y))
+                if(rectangle.Contains(animalPos.X, animalPos.Y))
                 {
                     selectedAnimals[i] = true;
                 }
@@ -236,7 +236,7 @@ namespace WindowsFormsApplication1
                     if (selectedAnimals.ContainsKey(i))
                     {
                         Point animalPos = animalList[i];
-                        animalList[i] = new Point(animalPos.X + dx, animalList[i].Y + dy);
+                        animalList[i] = new Point(animalPos.X + dx, animalPos.Y + dy);
                     }
                 }
             }
