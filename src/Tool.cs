@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using WindowsFormsApplication1;
 
 namespace WindowsFormsApplication1
 {
